@@ -130,9 +130,10 @@ namespace TestPlayerBase
             if ((tVDevice.SelectedNode == null) || (tVDevice.SelectedNode.Parent == null)) return;
             area = tVDevice.SelectedNode.Parent.Text;
             device = tVDevice.SelectedNode.Text;
-            // area and device are set first, so a DateChanged raised here queries the new device.
             mCRecord.SetDate(datetime);
             mCRecord.BoldedDates = Player.PlayerBase.GetAreaDeviceMonthDates(area, device, datetime);
+            // An unchanged date raises no DateChanged, so the new device's records are listed here.
+            mCRecord_DateChanged(mCRecord, new DateRangeEventArgs(datetime, datetime));
         }
 
         private void mCRecord_DateChanged(object sender, DateRangeEventArgs e) {
@@ -140,18 +141,15 @@ namespace TestPlayerBase
                 // Bolded dates are fetched for a whole month, so they are refreshed only when the
                 // year or month changes.
                 if ((datetime.Year != e.Start.Year) || (datetime.Month != e.Start.Month)) {
-                    datetime = e.Start;
-                    mCRecord.BoldedDates = Player.PlayerBase.GetAreaDeviceMonthDates(area, device, datetime);
+                    mCRecord.BoldedDates = Player.PlayerBase.GetAreaDeviceMonthDates(area, device, e.Start);
                 }
-                if ((datetime.Year != e.Start.Year) || (datetime.Month != e.Start.Month) || (datetime.Day != e.Start.Day)) {
-                    datetime = e.Start;
-                    // Each item stays a DateTime, because bPlay_Click and player_PlayEnd cast it
-                    // back and pass it to Open.
-                    DateTime[] dates = Player.PlayerBase.GetAreaDeviceDateRecords(area, device, datetime);
-                    lBRecord.Items.Clear();
-                    foreach (DateTime dt in dates) {
-                        lBRecord.Items.Add(dt);
-                    }
+                datetime = e.Start;
+                // Each item stays a DateTime, because bPlay_Click and player_PlayEnd cast it
+                // back and pass it to Open.
+                DateTime[] dates = Player.PlayerBase.GetAreaDeviceDateRecords(area, device, datetime);
+                lBRecord.Items.Clear();
+                foreach (DateTime dt in dates) {
+                    lBRecord.Items.Add(dt);
                 }
             }
         }

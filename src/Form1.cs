@@ -13,7 +13,7 @@ namespace TestPlayerBase
         private Dictionary<string, List<string>> devices;
 
         public Form1() {
-            i = 0;
+            paintCount = 0;
             // This is loaded before the form shows, because OnLoad builds the tree from it.
             devices = Player.PlayerBase.GetAreaDeviceList();
             InitializeComponent();
@@ -93,13 +93,13 @@ namespace TestPlayerBase
 
         private void player_Paint(object sender, IPlayer.EventArgsPaint e) {
             // This counts paint callbacks and draws the count over the video.
-            i++;
+            paintCount++;
             var graphics = e.Graphics;
             var rectangle = new Rectangle(10, 10, 10, 10);
             graphics.DrawRectangle(Pens.Yellow, rectangle);
-            graphics.DrawString(i + "", this.Font, Brushes.Black, new Point(10, 10));
+            graphics.DrawString(paintCount + "", this.Font, Brushes.Black, new Point(10, 10));
         }
-        int i;
+        int paintCount;
 
         private void tPlay_Tick(object sender, EventArgs e) {
             if ((player != null)) {
